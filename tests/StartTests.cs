@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Xunit;
 
 namespace Remote_Manager.Tests
@@ -8,21 +7,8 @@ namespace Remote_Manager.Tests
         [Fact]
         public void StartWithoutLicenseShowsMessageAndStaysDisabled()
         {
-            formMain form = new formMain();
-            string title = null;
-
-            WithDialog<Form>(() =>
-            {
-                form.Show();
-                while (title == null)
-                {
-                    Application.DoEvents();
-                }
-            }, dialog =>
-            {
-                title = dialog.Text;
-                dialog.Close();
-            });
+            string title;
+            formMain form = StartForm(out title);
 
             Assert.Equal("License", title);
             Assert.False(GlobalVar.LicenseValid);

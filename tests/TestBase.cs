@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,6 +24,8 @@ namespace Remote_Manager.Tests
             Environment.SetEnvironmentVariable("AppData", Path.Combine(Temp, "AppData"));
             Environment.SetEnvironmentVariable("Username", "tester");
         }
+
+        protected static readonly string SettingsFile = Path.Combine(SettingsDir, "Settings.xml");
 
         protected TestBase()
         {
@@ -73,6 +76,51 @@ namespace Remote_Manager.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        protected static string GetSetting(string name)
+        {
+            XmlDocument xDoc = new XmlDocument();
+            xDoc.Load(SettingsFile);
+            return xDoc.SelectSingleNode("/root/Settings")[name].InnerText;
+        }
+
+        protected static void SetSetting(string name, string value)
+        {
+            XmlDocument xDoc = new XmlDocument();
+            xDoc.Load(SettingsFile);
+            xDoc.SelectSingleNode("/root/Settings")[name].InnerText = value;
+            xDoc.Save(SettingsFile);
+        }
+
+        /// <summary>Pumps the message loop until the condition holds, for ten seconds at most.</summary>
+        protected static bool WaitFor(Func<bool> condition)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        /// <summary>Shows the main form as the program does and closes the licence message.</summary>
+        protected static formMain StartForm(out string messageTitle)
+        {
+            formMain form = new formMain();
+            string title = null;
+            WithDialog<Form>(() =>
+            {
+                form.Show();
+                WaitFor(() => title != null);
+            }, dialog =>
+            {
+                title = dialog.Text;
+                dialog.Close();
+            });
+            messageTitle = title;
+            return form;
         }
 
         /// <summary>The newest entry of the main form's event log: its icon key and message.</summary>
