@@ -7,8 +7,9 @@ namespace Remote_Manager
     public static class GlobalVar
     {
         // Program folder with its trailing separator; the folder above it without one.
-        public static string CurrentDir = AppDomain.CurrentDomain.BaseDirectory;
-        public static string CurrentDirParent = Directory.GetParent(CurrentDir.TrimEnd('\\', '/')).FullName;
+        private static readonly string ProgramDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+        public static string CurrentDir = ProgramDir + Path.DirectorySeparatorChar;
+        public static string CurrentDirParent = Path.GetDirectoryName(ProgramDir);
 
         public static string MachineSettingsFile = CurrentDir + "MachineSettings.xml";
         public static string AvaiblePackagesFile = Environment.ExpandEnvironmentVariables("%AppData%\\_ScriptingFramework\\Remote Manager\\AvailablePackages.xml");
