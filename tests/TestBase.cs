@@ -23,6 +23,7 @@ namespace Remote_Manager.Tests
         {
             Environment.SetEnvironmentVariable("AppData", Path.Combine(Temp, "AppData"));
             Environment.SetEnvironmentVariable("Username", "tester");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Temp, "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         }
 
         protected static readonly string SettingsFile = Path.Combine(SettingsDir, "Settings.xml");
@@ -76,6 +77,15 @@ namespace Remote_Manager.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Puts a shell script of the given name on PATH, in place of a Windows program.</summary>
+        protected static void FakeProgram(string name, string script)
+        {
+            string file = Path.Combine(Temp, "bin", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "#!/bin/sh\n" + script + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + file).WaitForExit();
         }
 
         protected static string GetSetting(string name)
