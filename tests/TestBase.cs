@@ -18,6 +18,7 @@ namespace Remote_Manager.Tests
     {
         protected static readonly string Temp = Path.Combine(Path.GetTempPath(), "RemoteManagerTests-" + Guid.NewGuid().ToString("N"));
         protected static readonly string SettingsDir = Path.Combine(Temp, "AppData", "_ScriptingFramework", "Remote Manager");
+        protected static readonly string SettingsFile = Path.Combine(SettingsDir, "Settings.xml");
 
         static TestBase()
         {
@@ -25,8 +26,6 @@ namespace Remote_Manager.Tests
             Environment.SetEnvironmentVariable("Username", "tester");
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Temp, "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         }
-
-        protected static readonly string SettingsFile = Path.Combine(SettingsDir, "Settings.xml");
 
         protected TestBase()
         {
