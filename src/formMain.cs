@@ -24,6 +24,7 @@ namespace Remote_Manager
         public bool UseCurCredentials = true;
         public bool GetProcessHost = true;
         public bool GetServicesHost = true;
+        public bool GetSystemInformationsHost = true;
         public bool GetWSUSHost = true;
         public static string domain;
         public static string userName;
@@ -562,6 +563,7 @@ namespace Remote_Manager
             // fresh data the first time each is opened for this host.
             GetProcessHost = true;
             GetServicesHost = true;
+            GetSystemInformationsHost = true;
             GetWSUSHost = true;
 
             //Disable all pages
@@ -594,10 +596,12 @@ namespace Remote_Manager
             //Delete IPC$ connection
             proci.StartInfo.Arguments = "/c net use \\\\" + hostName + "\\ipc$ /delete /y";
             proci.Start();
+            proci.WaitForExit();
 
             //Delete c$ connection
             proci.StartInfo.Arguments = "/c net use \\\\" + hostName + "\\c$ /delete /y";
             proci.Start();
+            proci.WaitForExit();
 
             // With no domain configured the host name is used as the authority, which makes the
             // account a local account of the target machine.
@@ -676,9 +680,11 @@ namespace Remote_Manager
             //Check if RemoteRegistry is enabled on the client
             Log("Check if Remote Registry service is running", "Info");
             ServiceController cont = null;
+            string contStatus = null;
             try
             {
                 cont = new ServiceController("REMOTEREGISTRY", hostName);
+                contStatus = cont.Status.ToString();
             }
             catch (Exception ex)
             {
@@ -687,7 +693,7 @@ namespace Remote_Manager
             }
 
             //check if service is startet
-            if (cont.Status.ToString() != "Running")
+            if (contStatus != "Running")
             {
                 try
                 {
@@ -1037,8 +1043,7 @@ namespace Remote_Manager
         }
 
         /// <summary>
-        /// Lists remote services through WMI. Unlike GetProcesses, a failed connection throws out
-        /// of this method instead of being logged.
+        /// Lists remote services through WMI. As in GetProcesses, a failed connection is logged.
         /// </summary>
         public void GetServices(string hostName)
         {
@@ -1065,7 +1070,15 @@ namespace Remote_Manager
 
             //Set up scope
             ManagementScope scope = new ManagementScope(@"\\" + hostName + @"\root\cimv2", options);
-            scope.Connect();
+            try
+            {
+                scope.Connect();
+            }
+            catch (Exception ex)
+            {
+                Log(ex.Message, "Error");
+                return;
+            }
 
             ManagementPath path = new ManagementPath("Win32_Service");
             ManagementClass srv = new ManagementClass(scope, path, null);
@@ -1134,6 +1147,7 @@ namespace Remote_Manager
         public void GetSystemInformations(string hostName)
         {
             Log("Get system informations from <" + hostName + ">, please wait...", "Info");
+            GetSystemInformationsHost = false;
             listViewSystemInformations.Items.Clear();
             listViewSystemInformations.BeginUpdate();
 
@@ -1645,9 +1659,7 @@ namespace Remote_Manager
             }
             else if (tabControlMain.SelectedTab.Name == "tabPageSystemInformations")
             {
-                // This tab uses the services flag and GetSystemInformations never clears it, so it
-                // reloads every time until the Services tab has been loaded once.
-                if (GetServicesHost)
+                if (GetSystemInformationsHost)
                 {
                     GetSystemInformations(GlobalVar.CurrentConnectedHostname);
                 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,6 +22,22 @@ namespace Remote_Manager.Tests
             Assert.Equal("no-such-host.invalid", GlobalVar.CurrentConnectedHostname);
             Assert.False(form.AuthenticationSuccessfully);
             Assert.False(Find<TabPage>(form, "tabPageProcesses").Enabled);
+        }
+
+        [Fact]
+        public void ConnectDeletesTheOldSharesBeforeItOpensTheNewOne()
+        {
+            string calls = Path.Combine(Temp, "cmd.txt");
+            FakeProgram("cmd.exe", "sleep 1\nprintf '%s\\n' \"$*\" >> " + calls);
+            formMain form = new formMain();
+            form.CreateDefaultSettingsXML();
+
+            // The share connection itself needs Windows; by then both deletes must have finished.
+            Assert.Throws<DllNotFoundException>(() => form.ConnectHost("localhost"));
+            string[] lines = File.ReadAllLines(calls);
+            Assert.Equal(2, lines.Length);
+            Assert.Matches(@"^/c net use .*localhost.*ipc\$ /delete /y$", lines[0]);
+            Assert.Matches(@"^/c net use .*localhost.*c\$ /delete /y$", lines[1]);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +36,20 @@ namespace Remote_Manager.Tests
             Invoke(form, "buttonSCCMRunAcction_Click");
             Assert.Equal(3, File.ReadAllLines(calls).Length);
             Assert.Equal("Error_16x16.png The action <Machine Policy Retrieval and Evaluation Cycle> could not be performed. Error Code: 3", LastLog(form));
+        }
+
+        [Fact]
+        public void SystemInformationsLoadOnTheirFirstVisitAlsoAfterTheServicesTab()
+        {
+            formMain form = new formMain();
+            GlobalVar.CurrentConnectedHostname = "PC7";
+            // Opening the Services tab clears its flag first; WMI itself needs Windows.
+            form.GetServicesHost = false;
+
+            Find<TabControl>(form, "tabControlMain").SelectedTab = Find<TabPage>(form, "tabPageSystemInformations");
+            Exception thrown = Assert.Throws<TargetInvocationException>(() => Invoke(form, "tabControlMain_SelectedIndexChanged"));
+            Assert.IsType<NotImplementedException>(thrown.InnerException);
+            Assert.Equal("Info_16x16.png Get system informations from <PC7>, please wait...", LastLog(form));
         }
     }
 }
