@@ -33,25 +33,25 @@ namespace Remote_Manager
                 {
                     System.Windows.Forms.Application.DoEvents();
                     Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
-                    if (sDir.EndsWith(@"\Doku"))
+                    if (d.EndsWith(@"\Doku"))
                     {
-                        return;
+                        continue;
                     }
-                    if (sDir.EndsWith(@"\Setup"))
+                    if (d.EndsWith(@"\Setup"))
                     {
-                        return;
+                        continue;
                     }
-                    if (sDir.EndsWith(@"\Original Source"))
+                    if (d.EndsWith(@"\Original Source"))
                     {
-                        return;
+                        continue;
                     }
-                    if (sDir.EndsWith(@"\Shortcuts"))
+                    if (d.EndsWith(@"\Shortcuts"))
                     {
-                        return;
+                        continue;
                     }
-                    if (sDir.EndsWith(@"\User"))
+                    if (d.EndsWith(@"\User"))
                     {
-                        return;
+                        continue;
                     }
 
 
@@ -99,7 +99,7 @@ namespace Remote_Manager
 
                             if (strPackageProductName.Length == 0)
                             {
-                                return;
+                                continue;
                             }
 
                             // create identifier
@@ -133,7 +133,7 @@ namespace Remote_Manager
                             }
                             catch (Exception)
                             {
-                                // ignored
+                                continue;
                             }
 
 

@@ -872,9 +872,7 @@ namespace Remote_Manager
         {
             DateTime curTime = DateTime.Now;
 
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:05 and 02:05 log the same
-            // time.
-            string dateString = curTime.ToString("yyyy /MM/dd hh:mm:ss");
+            string dateString = curTime.ToString("yyyy /MM/dd HH:mm:ss");
 
             ListViewItem itm = new ListViewItem(string.Empty);
 
