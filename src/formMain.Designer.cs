@@ -236,7 +236,7 @@ namespace Remote_Manager
             this.toolStripButtonQuickConnect.Size = new System.Drawing.Size(90, 51);
             this.toolStripButtonQuickConnect.Text = "Quick Connect";
             this.toolStripButtonQuickConnect.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButtonQuickConnect.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripButtonQuickConnect.Click += new System.EventHandler(this.toolStripButtonQuickConnect_Click);
             // 
             // toolStripTextBoxComputername
             // 
@@ -260,7 +260,7 @@ namespace Remote_Manager
             this.toolStripButtonSettings.Size = new System.Drawing.Size(53, 51);
             this.toolStripButtonSettings.Text = "Settings";
             this.toolStripButtonSettings.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButtonSettings.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.toolStripButtonSettings.Click += new System.EventHandler(this.toolStripButtonSettings_Click);
             // 
             // toolStripButtonImportPackages
             // 
@@ -753,7 +753,7 @@ namespace Remote_Manager
             this.buttonSFInstallAgain.TabIndex = 2;
             this.buttonSFInstallAgain.Text = "Install";
             this.buttonSFInstallAgain.UseVisualStyleBackColor = true;
-            this.buttonSFInstallAgain.Click += new System.EventHandler(this.button3_Click);
+            this.buttonSFInstallAgain.Click += new System.EventHandler(this.buttonSFInstallAgain_Click);
             // 
             // listViewSFUninstalledPackages
             // 

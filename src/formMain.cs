@@ -846,7 +846,7 @@ namespace Remote_Manager
             }
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void toolStripButtonQuickConnect_Click(object sender, EventArgs e)
         {
             string hostName = toolStripTextBoxComputername.Text;
             if (hostName.Length == 0)
@@ -858,7 +858,7 @@ namespace Remote_Manager
         }
 
         //Settings
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void toolStripButtonSettings_Click(object sender, EventArgs e)
         {
             formSettings formSettings = new formSettings(this);
             formSettings.Show();
@@ -2016,7 +2016,7 @@ namespace Remote_Manager
         /// <summary>
         /// Reinstalls a package from the uninstalled list using its Install action.
         /// </summary>
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonSFInstallAgain_Click(object sender, EventArgs e)
         {
             string actionPath = GetScriptingFrameworkActionPath(listViewSFUninstalledPackages, "Install");
 

@@ -31,7 +31,7 @@ namespace Remote_Manager.Tests
             form.CreateDefaultSettingsXML();
             string share = Path.Combine(Temp, "missing-share");
 
-            Invoke(form, "toolStripButton5_Click");
+            Invoke(form, "toolStripButtonSettings_Click");
             formSettings dialog = Application.OpenForms.OfType<formSettings>().Single();
             Assert.Equal("tester", Find<TextBox>(dialog, "textBoxUsername").Text);
             Find<TextBox>(dialog, "textBoxDomain").Text = "CORP";
