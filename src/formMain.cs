@@ -1393,8 +1393,8 @@ namespace Remote_Manager
 
         private void treeViewHosts_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            string nAZ = treeViewHosts.SelectedNode.Tag.ToString();
-            if (nAZ == "Host")
+            string nodeTag = treeViewHosts.SelectedNode.Tag.ToString();
+            if (nodeTag == "Host")
             {
                 string ComputerName = treeViewHosts.SelectedNode.Name;
                 ConnectHost(ComputerName);
@@ -1405,7 +1405,7 @@ namespace Remote_Manager
         private static bool IsMachineUp(string hostName)
         {    
             //Should network connection be usable   
-            bool func = false;
+            bool machineUp = false;
             try
             {
                 Application.DoEvents();
@@ -1423,18 +1423,18 @@ namespace Remote_Manager
                 PingReply reply = pingSender.Send(hostName, timeout, buffer, options);
                 if (reply.Status == IPStatus.Success)
                 {
-                    func = true;
+                    machineUp = true;
                 }
             }
             catch (Exception ex)
             {
-                func = false;
+                machineUp = false;
                 Console.WriteLine(ex.Message);
             }
 
 
 
-            return func;
+            return machineUp;
         }
 
         //Quote a value for use as a literal in an XPath expression
