@@ -14,7 +14,7 @@ namespace Remote_Manager
 
         public static TabPage tabPageSFAvailablePackages = new TabPage();
 
-        public int i = 0;
+        public int packageCount = 0;
 
         public void ImportPackages(string sDir)
         {
@@ -32,7 +32,7 @@ namespace Remote_Manager
                 foreach (string d in Directory.GetDirectories(sDir))
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    Dictionary<string, string> dictionary1 = new Dictionary<string, string>();
+                    Dictionary<string, string> packageProperties = new Dictionary<string, string>();
                     if (d.EndsWith(@"\Doku"))
                     {
                         continue;
@@ -77,25 +77,25 @@ namespace Remote_Manager
                             xmlPackageContent.Load(fileName);
 
                             strPackageBuildNumber = xmlPackageContent.SelectSingleNode("//Package/BuildNumber").InnerText;
-                            dictionary1.Add("BuildNumber", strPackageBuildNumber);
+                            packageProperties.Add("BuildNumber", strPackageBuildNumber);
 
                             strPackageCompany = xmlPackageContent.SelectSingleNode("//Package/Company").InnerText;
-                            dictionary1.Add("Company", strPackageCompany);
+                            packageProperties.Add("Company", strPackageCompany);
 
                             strPackageManufacturer = xmlPackageContent.SelectSingleNode("//Package/Manufacturer").InnerText;
-                            dictionary1.Add("Manufacturer", strPackageManufacturer);
+                            packageProperties.Add("Manufacturer", strPackageManufacturer);
 
                             strPackageProductName = xmlPackageContent.SelectSingleNode("//Package/ProductName").InnerText;
-                            dictionary1.Add("ProductName", strPackageProductName);
+                            packageProperties.Add("ProductName", strPackageProductName);
 
                             strPackageLanguage = xmlPackageContent.SelectSingleNode("//Package/Language").InnerText;
-                            dictionary1.Add("Language", strPackageLanguage);
+                            packageProperties.Add("Language", strPackageLanguage);
 
                             strPackageVersion = xmlPackageContent.SelectSingleNode("//Package/Version").InnerText;
-                            dictionary1.Add("Version", strPackageVersion);
+                            packageProperties.Add("Version", strPackageVersion);
 
                             strPackageVersionShort = xmlPackageContent.SelectSingleNode("//Package/VersionShort").InnerText;
-                            dictionary1.Add("VersionShort", strPackageVersionShort);
+                            packageProperties.Add("VersionShort", strPackageVersionShort);
 
                             if (strPackageProductName.Length == 0)
                             {
@@ -108,7 +108,7 @@ namespace Remote_Manager
 
                             foreach (string str in PackageIdentifierSyntax.Split('|'))
                             {
-                                strPackageIdentifier = strPackageIdentifier + dictionary1[str] + "_";
+                                strPackageIdentifier = strPackageIdentifier + packageProperties[str] + "_";
                             }
 
                             // remove last _
@@ -137,11 +137,11 @@ namespace Remote_Manager
                             }
 
 
-                            ListViewItem listViewItem1 = new ListViewItem(strPackageIdentifier);
-                            listViewItem1.SubItems.Add(strPackageDisplayname);
-                            listViewSFAvailablePackages.Items.Add(listViewItem1);
-                            i++;
-                            tabPageSFAvailablePackages.Text = "Available Packages (" + i + ")";
+                            ListViewItem listViewItem = new ListViewItem(strPackageIdentifier);
+                            listViewItem.SubItems.Add(strPackageDisplayname);
+                            listViewSFAvailablePackages.Items.Add(listViewItem);
+                            packageCount++;
+                            tabPageSFAvailablePackages.Text = "Available Packages (" + packageCount + ")";
                         }
                     }
                     ImportPackages(d);
