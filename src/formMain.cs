@@ -132,7 +132,6 @@ namespace Remote_Manager
 
         public void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            int progress = e.ProgressPercentage;
         }
 
         /// <summary>
